@@ -1,0 +1,33 @@
+using DormeNia.CommonControls.UI.TreeConfiguration.Classes;
+using DormeNia.GlobalConstants;
+using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
+using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.Views.Grid;
+using DormeNia.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Division profile tab for inner sheathing.
+    /// </summary>
+    public class DivisionProfileInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public DivisionProfileInnerTabProvider()
+        {
+            TAG = "DivisionProfileTab";
+            // An empty fallback leaves the tab caption blank if the localized text is missing.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+            BaseImagePath =
+                        "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            // These are the same inner layout pictures used by the other inner layout tabs.
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+            SetDefaultImages();
+
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}
