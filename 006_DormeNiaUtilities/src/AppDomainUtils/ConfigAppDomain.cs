@@ -1,4 +1,3 @@
-using DormeNia.Utilities.WindowsManager;
 using DormeNia.ProgressBar;
 using System;
 using System.Windows.Forms;

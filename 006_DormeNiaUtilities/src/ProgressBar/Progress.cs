@@ -1,0 +1,18 @@
+namespace DormeNia.ProgressBar
+{
+    /// <summary>
+    /// The progress display that the add-ins in one domain share.
+    /// </summary>
+    public static class Progress
+    {
+        /// <summary>
+        /// Whether the progress display offers its cancel button.
+        /// </summary>
+        public static bool CancelButtonVisible { get; private set; }
+
+        public static void HideCancelButton()
+        {
+            CancelButtonVisible = false;
+        }
+    }
+}
