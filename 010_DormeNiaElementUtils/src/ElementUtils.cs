@@ -6,10 +6,7 @@ using Autodesk.Revit.DB;
 using System;
 
 using DormeNia.Utilities;
-using Autodesk.Revit.UI.Selection;
 using DormeNia.Geometry;
-using Autodesk.Revit.DB.Analysis;
-using DormeNia.CollectionExtensions;
 using System.Windows.Forms;
 using System.Windows;
 using Application = Autodesk.Revit.ApplicationServices.Application;
