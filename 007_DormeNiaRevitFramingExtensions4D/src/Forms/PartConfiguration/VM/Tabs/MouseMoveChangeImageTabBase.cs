@@ -29,6 +29,9 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         public MouseMoveChangeImageTabBase() : base (null, null) { }
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
             WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction) { }
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab) { }
         
         /// <summary>
         /// Restores both previews to the tab's default pictures. Call it only after BaseImagePath

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using DormeNia.CommonControls.UI.TreeConfiguration.Classes;
 using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
+using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using DormeNia.Wpf.Extensions.EventsHandlers.WeakAction;
 using JetBrains.Annotations;
 

@@ -1,5 +1,3 @@
-using DormeNia.Repository.Common.Classes;
-using DormeNia.Revit.FramingExtensions4D.Classes.CNC.Data;
 using DormeNia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
 using DormeNia.Wpf.Extensions.Base;

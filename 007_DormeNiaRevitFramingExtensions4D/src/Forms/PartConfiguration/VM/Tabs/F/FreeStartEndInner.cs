@@ -2,10 +2,7 @@ using DormeNia.CommonControls.UI.TreeConfiguration.Classes;
 using DormeNia.Wpf.Extensions.Base;
 using DormeNia.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Text;
-using DormeNia.GlobalConstants;
 using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.Views.Grid;
-using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Grid;
 using System.Xml.Serialization;
 using Ac.Mui;
 

@@ -1,11 +1,8 @@
 using DormeNia.CommonControls.UI.TreeConfiguration.Classes;
-using DormeNia.GlobalConstants;
 using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.Views.Grid;
 using DormeNia.Wpf.Extensions.Base;
 using DormeNia.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Text;
-using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Grid;
 using System.Xml.Serialization;
 using Ac.Mui;
 

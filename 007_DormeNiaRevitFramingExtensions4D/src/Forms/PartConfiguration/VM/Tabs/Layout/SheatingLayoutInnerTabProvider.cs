@@ -1,8 +1,6 @@
 using DormeNia.CommonControls.UI.TreeConfiguration.Classes;
-using DormeNia.GlobalConstants;
 using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
 using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.Views.Grid;
 using DormeNia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
