@@ -1,6 +1,6 @@
 namespace DormeNia.Revit.FramingExtensions4D
 {
-    using Annotations;
+    using JetBrains.Annotations;
     using Ac.Mui;
     using DormeNia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
     using System.ComponentModel;

@@ -1,3 +1,4 @@
+using DormeNia.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using DormeNia.Wpf.Extensions.Base;
 
 namespace DormeNia.CommonControls.UI.TreeConfiguration.Classes
@@ -6,7 +7,7 @@ namespace DormeNia.CommonControls.UI.TreeConfiguration.Classes
     /// One tab of a settings tree node: its tag, caption and the pictures inside it (inner) and
     /// beside it (outer). Changes are announced, so bound pictures follow.
     /// </summary>
-    public class TreeViewTabProviderBase : BindableBase
+    public class TreeViewTabProviderBase : BindableBase, ITreeViewTabProvider
     {
         private string _displayName;
         private string _tabInnerImage;
