@@ -3,6 +3,7 @@ using Autodesk.Revit.DB.Structure;
 using DormeNia.Revit.FramingExtensions4D.Classes.DataClasses;
 using DormeNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using DormeNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using Config = DormeNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using DormeNia.Revit.FramingExtensions4D.Classes.Mark;
 using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
 using DormeNia.Revit.FramingExtensions4D.Forms.RP;

@@ -1,6 +1,7 @@
 namespace Ac.Revit.Framing4D.UI.ViewModels
 {
     using DormeNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
+    using Config = DormeNia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
     using DormeNia.Revit.FramingExtensions4D.Classes.Utils;
     using System;
     using System.Xml.Serialization;
