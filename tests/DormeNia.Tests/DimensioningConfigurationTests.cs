@@ -130,3 +130,28 @@ namespace DormeNia.Tests
         }
     }
 }
+
+namespace DormeNia.Tests
+{
+    using System.Collections.Generic;
+    using DormeNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+    public class DialogCloseTests
+    {
+        [Fact]
+        public void OkAndCancelCloseTheDialogWithTheirResult()
+        {
+            foreach (ViewModelBaseForDetails viewModel in new ViewModelBaseForDetails[] { new ConfigurationSelectionMainViewModel(), new ConfigurationSettingsMainViewModel() })
+            {
+                var results = new List<bool>();
+                viewModel.Close += results.Add;
+
+                viewModel.OkCommand.Execute(null);
+                viewModel.CancelCommand.Execute(null);
+
+                Assert.Equal(new[] { true, false }, results);
+                Assert.Equal("OK", viewModel.OkCaption);
+            }
+        }
+    }
+}

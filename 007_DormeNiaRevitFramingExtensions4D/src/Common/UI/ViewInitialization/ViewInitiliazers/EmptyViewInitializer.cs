@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace DormeNia.Common.UI.ViewInitialization.ViewInitiliazers
+{
+    /// <summary>
+    /// Leaves the window as it is.
+    /// </summary>
+    public class EmptyViewInitializer : IViewInitializer
+    {
+        public void InitializeView(Window view)
+        {
+        }
+    }
+}

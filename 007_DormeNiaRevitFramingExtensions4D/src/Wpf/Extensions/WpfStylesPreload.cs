@@ -1,0 +1,9 @@
+namespace DormeNia.Wpf.Extensions
+{
+    /// <summary>
+    /// Creating one loads the WPF extensions (Preloader).
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
