@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 
 namespace DormeNia.Wpf.Extensions.EventsHandlers.WeakAction
 {
@@ -7,23 +6,13 @@ namespace DormeNia.Wpf.Extensions.EventsHandlers.WeakAction
     /// Holds a function without keeping its target alive: once the target is collected, Execute
     /// gives the default value.
     /// </summary>
-    public class WeakFunc<T>
+    public class WeakFunc<T> : WeakDelegate
     {
-        private readonly WeakReference _target;
-        private readonly MethodInfo _method;
-
-        public WeakFunc(Func<T> func)
-        {
-            _target = func.Target == null ? null : new WeakReference(func.Target);
-            _method = func.Method;
-        }
+        public WeakFunc(Func<T> func) : base(func) { }
 
         public T Execute()
         {
-            object target = _target?.Target;
-            if (_target == null || target != null)
-                return (T)_method.Invoke(target, null);
-            return default(T);
+            return TryInvoke(null, out object result) ? (T)result : default(T);
         }
     }
 }
