@@ -25,7 +25,7 @@ namespace DormeNia.Tests
         [Fact]
         public void EveryEntryPointRefusesAProtectedCheck()
         {
-            bool launched = true, function = true, valid = true;
+            bool function = true, valid = true;
 
             var shown = MessageBoxes.ShownBy(() =>
             {

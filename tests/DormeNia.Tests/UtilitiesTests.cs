@@ -29,6 +29,7 @@ namespace DormeNia.Tests
             Assert.Equal("Tool", ConfigAppDomain.GetValue("ApplicationData_SubProductE50", ""));
             Assert.Equal("https://help.example/", ConfigAppDomain.GetHelpUrl());
             Assert.Equal("", ConfigAppDomain.GetActiveFunction());
+            Assert.False(DormeNia.ProgressBar.Progress.CancelButtonVisible);
             Assert.Equal("fallback", ConfigAppDomain.GetValue("Tests.NeverSet", "fallback"));
         }
 

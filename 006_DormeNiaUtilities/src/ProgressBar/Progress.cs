@@ -6,9 +6,9 @@ namespace DormeNia.ProgressBar
     public static class Progress
     {
         /// <summary>
-        /// Whether the progress display offers its cancel button.
+        /// Whether the progress display offers its cancel button; it does until it is hidden.
         /// </summary>
-        public static bool CancelButtonVisible { get; private set; }
+        public static bool CancelButtonVisible { get; private set; } = true;
 
         public static void HideCancelButton()
         {
