@@ -26,7 +26,7 @@ namespace DormeNia.Tests
             _dashed = new GraphicsStyle(_document, new Category("Dashed", parent: _lines));
             _hidden = new GraphicsStyle(_document, new Category("Hidden", parent: _lines));
             new GraphicsStyle(_document, new Category("Walls"));
-            _line = new DetailCurve(_document, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)), _thin, new[] { _thin, _dashed });
+            _line = new DetailCurve(_document, _thin, new[] { _thin, _dashed });
             _setter = new DetailLineStyleSetter(_document);
         }
 
@@ -56,7 +56,7 @@ namespace DormeNia.Tests
         {
             _setter.SetDetailLineStyleIfNeeded(_line, "Thin Lines");
             var late = new GraphicsStyle(_document, new Category("Late", parent: _lines));
-            var line = new DetailCurve(_document, Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 1, 0)), _thin, new[] { _thin, late });
+            var line = new DetailCurve(_document, _thin, new[] { _thin, late });
 
             _setter.SetDetailLineStyleIfNeeded(line, "Late");
 

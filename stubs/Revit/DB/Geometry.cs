@@ -60,11 +60,5 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class Reference
     {
-        public Reference(Element element)
-        {
-            ElementId = element.Id;
-        }
-
-        public ElementId ElementId { get; }
     }
 }

@@ -45,14 +45,11 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<ElementId> _lineStyleIds;
 
-        public DetailCurve(Document document, Curve curve, GraphicsStyle lineStyle, IEnumerable<GraphicsStyle> allowedLineStyles) : base(document)
+        public DetailCurve(Document document, GraphicsStyle lineStyle, IEnumerable<GraphicsStyle> allowedLineStyles) : base(document)
         {
-            GeometryCurve = curve;
             LineStyle = lineStyle;
             _lineStyleIds = allowedLineStyles.Select(style => style.Id).ToList();
         }
-
-        public Curve GeometryCurve { get; }
 
         public Element LineStyle { get; set; }
 
