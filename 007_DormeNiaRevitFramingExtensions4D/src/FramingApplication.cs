@@ -16,9 +16,14 @@ namespace DormeNia.Revit.FramingExtensions4D
         /// </summary>
         public const string LibraryName = "Framing";
 
+        /// <summary>
+        /// The add-in's name, as its manifest gives it; message boxes carry it as their title.
+        /// </summary>
+        public const string DisplayName = "DormeNia Framing";
+
         public Result OnStartup(UIControlledApplication application)
         {
-            ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), Resources.ApplicationData_ProductE50, Resources.ApplicationData_SubProductE50, "");
+            ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), Resources.ApplicationData_ProductE50, Resources.ApplicationData_SubProductE50, "", DisplayName);
 
             var devConfig = ApplicationData.DeserializeXml(typeof(DevConfig), DevConfigFileName, true) as DevConfig ?? new DevConfig();
             GLOBAL_STATE.FRAMING_TOOL = devConfig.FramingType;

@@ -209,7 +209,7 @@ namespace DormeNia.Tests
             Assert.Equal(ConfigurationType.NONE, none.Ct);
             Assert.Equal(StructuralMaterialType.Undefined, none.StrMaterialType);
 
-            var entry = new FrameConfigurationBase("Wall 140", "guid-1", ConfigurationType.Siding, (int)StructuralMaterialType.Steel, "Shown");
+            var entry = new FrameConfigurationBase("Wall 140", "guid-1", ConfigurationType.Siding, 3, "Shown");
             Assert.Equal("Shown", entry.DisplayName);
             entry.DisplayName = " ";
             Assert.Equal("Wall 140", entry.DisplayName);
@@ -219,7 +219,7 @@ namespace DormeNia.Tests
             ApplicationData.SerializeXml(entry, "configuration.xml");
             var read = (FrameConfigurationBase)ApplicationData.DeserializeXml(typeof(FrameConfigurationBase), "configuration.xml");
 
-            Assert.Equal(new object[] { "Wall 140", "guid-1", ConfigurationType.Siding, StructuralMaterialType.Steel, "Wall 140" },
+            Assert.Equal(new object[] { "Wall 140", "guid-1", ConfigurationType.Siding, StructuralMaterialType.Wood, "Wall 140" },
                 new object[] { read.Name, read.Guid, read.Ct, read.StrMaterialType, read.DisplayName });
         }
 

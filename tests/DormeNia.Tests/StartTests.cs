@@ -39,6 +39,7 @@ namespace DormeNia.Tests
             Assert.Equal("/opt/framing-library", host.ControlledApplication.GetLibraryPaths()["T4B Framing"]);
             Assert.Equal("/opt/framing-library", ConfigAppDomain.GetComponentLibaryPath());
             Assert.True(GLOBAL_STATE.IsSteelTool());
+            Assert.Equal("DormeNia Framing", ConfigAppDomain.GetComponentDisplayName());
 
             string message = "";
             var result = Result.Failed;

@@ -7,9 +7,9 @@ namespace Autodesk.Revit.DB.Structure
         Undefined = 0,
         Steel = 1,
         Concrete = 2,
-        PrecastConcrete = 3,
-        Wood = 4,
-        Other = 5,
+        Wood = 3,
+        Other = 4,
+        PrecastConcrete = 5,
         Generic = 6,
         Aluminum = 7
     }
