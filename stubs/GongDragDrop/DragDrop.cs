@@ -1,9 +1,13 @@
 // Stand-in for gong-wpf-dragdrop (no registry serves it): the attached properties that let the
 // user reorder a list's items by dragging one onto another.
 using System.Collections;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("urn:gong-wpf-dragdrop", "GongSolutions.Wpf.DragDrop")]
 
 namespace GongSolutions.Wpf.DragDrop
 {
@@ -58,7 +62,8 @@ namespace GongSolutions.Wpf.DragDrop
         }
 
         /// <summary>
-        /// Moves the dragged item to the place of the item it was dropped on.
+        /// Moves the dragged item to the place of the item it was dropped on; a list that announces
+        /// no changes is shown again.
         /// </summary>
         private static void DropItem(object sender, DragEventArgs e)
         {
@@ -71,6 +76,8 @@ namespace GongSolutions.Wpf.DragDrop
             int index = items.IndexOf(target);
             items.Remove(dragged);
             items.Insert(index, dragged);
+            if (!(items is INotifyCollectionChanged))
+                list.Items.Refresh();
         }
 
         private static object ItemAt(ItemsControl list, DependencyObject source)
