@@ -98,6 +98,10 @@ namespace DormeNia.Tests
 
             Assert.True(Directory.Exists(Path.Combine(ToolFolder, "Sub")));
             Assert.Equal(Path.GetFullPath(Path.Combine(ToolFolder, "Sub", "a.xml")), Path.GetFullPath(path));
+
+            string inFolder = ApplicationData.GetFileNameInFolder("c.xml", Path.Combine(ToolFolder, "New"), ApplicationData.FileExistsAction.None);
+            File.WriteAllText(inFolder, "new");
+            Assert.Equal("new", File.ReadAllText(Path.Combine(ToolFolder, "New", "c.xml")));
         }
 
         [Fact]

@@ -248,11 +248,12 @@ namespace DormeNia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(currentFolder))
             {
-                // The folders created come from splitting FileName, not Folder. A FileName with no
-                // subfolders therefore also creates a folder named after the file itself.
+                // Creates Folder, then the subfolders named in FileName; the last part is the file
+                // itself and gets no folder.
                 string[] DirParts = FileName.Split('\\');
                 var dir2Create = Folder;
-                for (int No = 0; No <= DirParts.Length - 1; No++)
+                Directory.CreateDirectory(dir2Create);
+                for (int No = 0; No < DirParts.Length - 1; No++)
                 {
                     dir2Create = dir2Create + @"\" + DirParts[No];
                     if (!Directory.Exists(dir2Create))
@@ -618,12 +619,13 @@ namespace DormeNia.Utilities.AppDomainUtils
                     return false;
                 }
             }
+            else return false;
             return true;
         }
 
         /// <summary>
-        /// Any exception, including a failed deserialization, yields null, whatever catchExceptions
-        /// is set to.
+        /// With catchExceptions, any exception, including a failed deserialization, yields null;
+        /// without it, the exception is thrown on.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -641,6 +643,7 @@ namespace DormeNia.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             {
+                if (!catchExceptions) throw;
                 return null;
             }
         }
