@@ -89,8 +89,8 @@ namespace DormeNia.Revit.FramingExtensions4D
         /// </summary>
         public PointBasedFaceOrHostedFilterComboboxVm()
         {
-            // This constructor sets no model, so CurrentItem depends on the model passed to the
-            // other constructor.
+            // The combobox keeps its own model, which CurrentItem reads and writes.
+            _model = new FilterElementsConfiguration();
             Init();
         }
         #endregion

@@ -139,8 +139,13 @@ namespace DormeNia.Revit.FramingExtensions4D
 
         }
         /// <summary>
-        /// returns a copy of this visibility object
+        /// returns a copy of this visibility object, without the listeners of this one
         /// </summary>
-        public VisibilityVM GetCopy() => (VisibilityVM)this.MemberwiseClone();
+        public VisibilityVM GetCopy()
+        {
+            var copy = (VisibilityVM)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
+        }
     }
 }

@@ -86,6 +86,11 @@ namespace DormeNia.Tests
             visibility.Back = true;
             Assert.True(visibility.Front);
             Assert.True(visibility.IsMainGeomentryFrontReadOnly);
+
+            string changed = null;
+            visibility.PropertyChanged += (sender, e) => changed = e.PropertyName;
+            visibility.GetCopy().Side = true;
+            Assert.Null(changed);
         }
     }
 

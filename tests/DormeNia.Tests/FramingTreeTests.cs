@@ -155,7 +155,7 @@ namespace DormeNia.Tests
 
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
             Assert.Equal("FloorWallFraming_Top_Plate", floor.GetPreviewImage("WallFraming", StudType.TopStud));
-            Assert.Equal(floor.WindowFraming.PreviewResourceImage, floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
+            Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
 
             var log = TreeNodesInfoVM.GetLogInfo(FrameHostType.WallFrame);
             Assert.Equal("LogBridging", log.GetPreviewImage("Bridging", StudType.NoggingStud));

@@ -102,7 +102,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms
             }
 
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
 
 
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;

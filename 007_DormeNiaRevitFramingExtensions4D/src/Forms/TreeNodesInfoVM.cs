@@ -42,7 +42,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms
                                                                 @"pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png","WallFraming","OpeningFrame");
 
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
-                                               @"pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", @"pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+                                               @"pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
                                                @"pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");

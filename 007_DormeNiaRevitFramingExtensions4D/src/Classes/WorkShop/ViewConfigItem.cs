@@ -10,8 +10,8 @@ namespace DormeNia.Revit.FramingExtensions4D.Classes.WorkShop
     {
 
         /// <summary>
-        /// Returns false only when the view ends up with a name other than prefix plus name. A null
-        /// view or a blank combined name skips all work and returns true.
+        /// Returns false when the view ends up with a name other than prefix plus name, or when
+        /// renaming it throws. A null view or a blank combined name skips all work and returns true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -83,9 +83,16 @@ namespace DormeNia.Revit.FramingExtensions4D.Classes.WorkShop
                 }
 
             }
-            catch { }
-            // Exceptions outside the retry loop are swallowed here, and the method still returns
-            // true.
+            catch
+            {
+                // A failure outside the retry loop, such as a view that can't be renamed, is
+                // logged like a wrong name and reported as a failure.
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                }
+                return false;
+            }
             return true;
         }
     }

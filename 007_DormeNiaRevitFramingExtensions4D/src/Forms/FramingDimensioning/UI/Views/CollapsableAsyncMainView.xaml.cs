@@ -128,8 +128,9 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views 
     }
 
     private void btnCollapseClick( object sender, RoutedEventArgs e ) {
-      // Expanding restores the start width and title; collapsing clears the title so it does not
-      // overflow the narrow window.
+      // Expanding restores the start width and title (the one passed in, else the one the window
+      // had when first collapsed); collapsing clears the title so it does not overflow the narrow
+      // window.
       if (Width == _widthCollapsed) {
         Width = _widthOnStart;
         ( ( (Button)sender ).Content
@@ -141,6 +142,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views 
         Width = _widthCollapsed;
         ( ( (Button)sender ).Content
                           as XamlImage ).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+        _title ??= Title;
         Title = "";
       }
     }

@@ -24,7 +24,8 @@ namespace DormeNia.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPla
         }
 
         /// <summary>
-        /// Creates an end length at a certain point/distance along the normal.
+        /// Creates an end length at a certain point/distance along the normal, keeping the settings
+        /// of the end length passed in.
         /// </summary>
         /// <returns>The new <see cref="EndLengthen"/></returns>
         public static EndLengthen CreateOrSetToPoint(EndLengthen endLengthen, XYZ origin, XYZ normal, double distance)
@@ -33,7 +34,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPla
             // by other elements. Example: origin (1,0,0), unit normal (0,0,1), distance 2 gives a
             // plane through (1,0,2). The offset equals distance only for a unit-length normal.
             return new(normal, origin + normal * distance,
-                EndLengthenType.ExternallyLengthenedByOtherElements);
+                EndLengthenType.ExternallyLengthenedByOtherElements) { Settings = endLengthen?.Settings };
         }
 
         public void SetSetting<T>(string key, T value)
