@@ -16,12 +16,8 @@ namespace HostExample
     {
         public static void Main()
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            var manifest = XDocument.Load(Path.Combine(folder, "DormeNia.Revit.FramingExtensions4D.addin"));
-            var addIns = manifest.Root.Elements("AddIn").ToList();
-
-            var application = (IExternalApplication)Create(folder, addIns.Single(a => (string)a.Attribute("Type") == "Application"));
-            var command = (IExternalCommand)Create(folder, addIns.Single(a => (string)a.Attribute("Type") == "Command"));
+            var application = Create<IExternalApplication>("Application");
+            var command = Create<IExternalCommand>("Command");
 
             var host = new UIControlledApplication();
             Console.WriteLine("OnStartup: " + application.OnStartup(host));
@@ -34,10 +30,16 @@ namespace HostExample
             PrintLibraryPaths(host);
         }
 
-        private static object Create(string folder, XElement addIn)
+        /// <summary>
+        /// Creates the class of the manifest's add-in of that type.
+        /// </summary>
+        public static T Create<T>(string type)
         {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var addIn = XDocument.Load(Path.Combine(folder, "DormeNia.Revit.FramingExtensions4D.addin")).Root
+                .Elements("AddIn").Single(element => (string)element.Attribute("Type") == type);
             var assembly = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly")));
-            return Activator.CreateInstance(assembly.GetType((string)addIn.Element("FullClassName"), true));
+            return (T)Activator.CreateInstance(assembly.GetType((string)addIn.Element("FullClassName"), true));
         }
 
         private static void PrintLibraryPaths(UIControlledApplication host)
