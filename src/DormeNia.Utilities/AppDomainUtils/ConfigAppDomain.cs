@@ -20,8 +20,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            string path = GetValue("PelreLiaRevitBidExtentionsE50.LibraryPathFull", "").ToString();
-            return path;
+            return GetValue("PelreLiaRevitBidExtentionsE50.LibraryPathFull", "");
             
         }
 
@@ -40,8 +39,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            string path = GetValue("PelreLiaRevitBidExtentionsE50.LibraryPath", "").ToString();
-            return path;
+            return GetValue("PelreLiaRevitBidExtentionsE50.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -59,7 +57,7 @@ namespace DormeNia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("DormeNia.Domain.LibraryPath", "").ToString();
+                return GetValue("DormeNia.Domain.LibraryPath", "");
             }
             catch (Exception ex)
             {
@@ -71,7 +69,7 @@ namespace DormeNia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch (Exception ex)
             {
@@ -215,8 +213,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            string ComponentDisplayName = GetValue("PelreLiaRevitBidExtentionsE50.ComponentDisplayName", "").ToString();
-            return ComponentDisplayName;
+            return GetValue("PelreLiaRevitBidExtentionsE50.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -225,15 +222,13 @@ namespace DormeNia.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            string ActiveFunction = GetValue("PelreLiaRevitBidExtentionsE50.ActiveFunction", "").ToString();
-            return ActiveFunction;
+            return GetValue("PelreLiaRevitBidExtentionsE50.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
             // When no component name has been set, the value falls back to "tools4revit".
-            string ComponentName = GetValue("PelreLiaRevitBidExtentionsE50.ComponentName", "tools4revit").ToString();
-            return ComponentName;
+            return GetValue("PelreLiaRevitBidExtentionsE50.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -243,8 +238,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            string DisplayVersion = GetValue("PelreLiaRevitBidExtentionsE50.DisplayVersion", "").ToString();
-            return DisplayVersion;
+            return GetValue("PelreLiaRevitBidExtentionsE50.DisplayVersion", "");
         }
        
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -254,8 +248,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            string ComponentProgramDataForlder = GetValue("PelreLiaRevitBidExtentionsE50.ProgramDataForlder", "").ToString();
-            return ComponentProgramDataForlder;
+            return GetValue("PelreLiaRevitBidExtentionsE50.ProgramDataForlder", "");
         }
 
 
@@ -264,12 +257,12 @@ namespace DormeNia.Utilities.AppDomainUtils
         {
             try
             {
-                string mystorePath = GetHelpUrl();
+                string helpUrl = GetHelpUrl();
 
                 // GetValue never returns null here, so an empty URL is still passed to OpenLink.
-                if (mystorePath != null)
+                if (helpUrl != null)
                 {
-                    WebUtils.HttpLinkLauncher.OpenLink(mystorePath);
+                    WebUtils.HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
             catch (Exception ex)
@@ -281,8 +274,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetHelpUrl(string defaultValue = "")
         {
-            var helpAdress = GetValue("PelreLiaRevitBidExtentionsE50.HelpURL", defaultValue);
-            return helpAdress;
+            return GetValue("PelreLiaRevitBidExtentionsE50.HelpURL", defaultValue);
         }
 
         public static void SetComponentLibraryUnitType(string unitType)

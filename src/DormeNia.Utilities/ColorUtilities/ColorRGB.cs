@@ -34,7 +34,7 @@ namespace DormeNia.Utilities.ColorUtilities
         /// </summary>
         public static implicit operator Color (ColorRGB rgb)
         {
-            return System.Drawing.Color.FromArgb((int)rgb.A, (int)rgb.R, (int)rgb.G, (int)rgb.B);
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB (Color c)
@@ -58,20 +58,20 @@ namespace DormeNia.Utilities.ColorUtilities
                 A = 1.0;
             }
 
-            double r;
+            double v;
+            var r = L;
             var g = L;
             var b = L;
-            var v = L;
 
             // This is the upper bound of the channel range. With S = 0 it equals L, so all three
             // channels stay at L and the result is grey. With L = 0 it is 0, and the branch below
             // is skipped, giving black.
-            r = L <= 0.5 ? (L * (1.0 + S)) : (L + S - (L * S));
+            v = L <= 0.5 ? (L * (1.0 + S)) : (L + S - (L * S));
 
-            if (r > 0.0)
+            if (v > 0.0)
             {
-                double m = L + L - r;
-                double sv = (r - m) / r;
+                double m = L + L - v;
+                double sv = (v - m) / v;
 
                 // Scaling by 6 splits the hue circle into six sextants. For example, H = 0.5 gives
                 // 3.0, which is sextant 3 with fract 0. H = 1.0 gives sextant 6, which no case
@@ -79,52 +79,52 @@ namespace DormeNia.Utilities.ColorUtilities
                 H *= 6.0;
                 int sextant = (int)H;
                 double fract = H - sextant;
-                double vsf = (r * sv) * fract;
+                double vsf = (v * sv) * fract;
                 double mid1 = m + vsf;
-                double mid2 = r - vsf;
+                double mid2 = v - vsf;
 
                 switch (sextant)
                 {
                     case 0:
-                        g = r;
-                        b = mid1;
-                        v = m;
-                        break;
-                    case 1:
-                        g = mid2;
-                        b = r;
-                        v = m;
-                        break;
-                    case 2:
-                        g = m;
-                        b = r;
-                        v = mid1;
-                        break;
-                    case 3:
-                        g = m;
-                        b = mid2;
-                        v = r;
-                        break;
-                    case 4:
+                        r = v;
                         g = mid1;
                         b = m;
-                        v = r;
+                        break;
+                    case 1:
+                        r = mid2;
+                        g = v;
+                        b = m;
+                        break;
+                    case 2:
+                        r = m;
+                        g = v;
+                        b = mid1;
+                        break;
+                    case 3:
+                        r = m;
+                        g = mid2;
+                        b = v;
+                        break;
+                    case 4:
+                        r = mid1;
+                        g = m;
+                        b = v;
                         break;
                     case 5:
-                        g = r;
-                        b = m;
-                        v = mid2;
+                        r = v;
+                        g = m;
+                        b = mid2;
                         break;
                 }
             }
             
-            // The locals g, b and v hold red, green and blue in that order. Convert.ToByte rounds
-            // to the nearest value, with ties going to even, so 0.5 * 255 = 127.5 becomes 128.
+            // Convert.ToByte rounds to the nearest value, with ties going to even, so
+            // 0.5 * 255 = 127.5 becomes 128.
             var rgb = new ColorRGB
             {
-                R = System.Convert.ToByte(g * 255.0),
-                G = System.Convert.ToByte(b * 255.0),
-                B = System.Convert.ToByte(v * 255.0),
+                R = System.Convert.ToByte(r * 255.0),
+                G = System.Convert.ToByte(g * 255.0),
+                B = System.Convert.ToByte(b * 255.0),
                 A = System.Convert.ToByte(A * 255.0)
             };
             return rgb;

@@ -142,7 +142,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
             string AppDataE50 = Path.Combine(AppData, currentFolder);
 
-            string currentFolderFull;
+            string fullFileName;
             if (!Directory.Exists(AppDataE50))
             {
                 // Creates each level of the path in turn, walking down from AppData.
@@ -156,20 +156,20 @@ namespace DormeNia.Utilities.AppDomainUtils
                 }
             }
             
-            currentFolderFull = AppDataE50 + @"\" + filename;
-            if (File.Exists(currentFolderFull))
+            fullFileName = AppDataE50 + @"\" + filename;
+            if (File.Exists(fullFileName))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(currentFolderFull);
+                        InputOutputUtilities.DeleteFile(fullFileName);
                         break;
                     // If deleting fails (the file is locked, for example), the method falls back
                     // to the first free name. For "a.xml" it tries a1.xml, then a2.xml, and so on.
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(currentFolderFull);
+                            File.Delete(fullFileName);
                         }
                         catch (Exception ex)
                         {
@@ -180,10 +180,10 @@ namespace DormeNia.Utilities.AppDomainUtils
                                 // PrepareFileName. If that name has subfolders, they are dropped
                                 // from the indexed name.
                                 string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                currentFolderFull = Path.Combine(AppDataE50, otherFileName);
+                                fullFileName = Path.Combine(AppDataE50, otherFileName);
                                 index++;
                             }
-                            while (File.Exists(currentFolderFull));
+                            while (File.Exists(fullFileName));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -191,16 +191,16 @@ namespace DormeNia.Utilities.AppDomainUtils
                         do
                         {
                             string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index2.ToString() + Path.GetExtension(FileName);
-                            currentFolderFull = Path.Combine(AppDataE50, otherFileName);
+                            fullFileName = Path.Combine(AppDataE50, otherFileName);
                             index2++;
                         }
-                        while (File.Exists(currentFolderFull));
+                        while (File.Exists(fullFileName));
                         break;
                     default:
                         break;
                 }
             }
-            return currentFolderFull;
+            return fullFileName;
         }
 
         
@@ -226,19 +226,19 @@ namespace DormeNia.Utilities.AppDomainUtils
                         Directory.CreateDirectory(dir2Create);
                 }
             }
-            string folndername = Path.Combine(currentFolder, FileName);
-            if (File.Exists(folndername))
+            string fullFileName = Path.Combine(currentFolder, FileName);
+            if (File.Exists(fullFileName))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(folndername);
+                        InputOutputUtilities.DeleteFile(fullFileName);
                         break;
                     default:
                         break;
                 }
             }
-            return folndername;
+            return fullFileName;
         }
 
        
@@ -261,18 +261,18 @@ namespace DormeNia.Utilities.AppDomainUtils
                 }
             }
 
-            string folndername = currentFolder+"\\"+ FileName;
-            if (File.Exists(folndername))
+            string fullFileName = currentFolder+"\\"+ FileName;
+            if (File.Exists(fullFileName))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(folndername);
+                        InputOutputUtilities.DeleteFile(fullFileName);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(folndername);
+                            File.Delete(fullFileName);
                         }
                         catch (Exception ex)
                         {
@@ -280,10 +280,10 @@ namespace DormeNia.Utilities.AppDomainUtils
                             do
                             {
                                 string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                folndername = System.IO.Path.Combine(currentFolder, otherFileName);
+                                fullFileName = System.IO.Path.Combine(currentFolder, otherFileName);
                                 index++;
                             }
-                            while (File.Exists(folndername));
+                            while (File.Exists(fullFileName));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -291,16 +291,16 @@ namespace DormeNia.Utilities.AppDomainUtils
                         do
                         {
                             string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index2.ToString() + Path.GetExtension(FileName);
-                            folndername = System.IO.Path.Combine(currentFolder, otherFileName);
+                            fullFileName = System.IO.Path.Combine(currentFolder, otherFileName);
                             index2++;
                         }
-                        while (File.Exists(folndername));
+                        while (File.Exists(fullFileName));
                         break;
                     default:
                         break;
                 }
             }
-            return folndername;
+            return fullFileName;
         }
 
         /// <summary>
@@ -354,18 +354,18 @@ namespace DormeNia.Utilities.AppDomainUtils
                         Directory.CreateDirectory(dir2Create);
                 }
             }
-            string folndername = currentFolder + "\\" + FileName;
-            if (File.Exists(folndername))
+            string fullFileName = currentFolder + "\\" + FileName;
+            if (File.Exists(fullFileName))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(folndername);
+                        InputOutputUtilities.DeleteFile(fullFileName);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(folndername);
+                            File.Delete(fullFileName);
                         }
                         catch (Exception ex)
                         {
@@ -373,10 +373,10 @@ namespace DormeNia.Utilities.AppDomainUtils
                             do
                             {
                                 string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                folndername = System.IO.Path.Combine(currentFolder, otherFileName);
+                                fullFileName = System.IO.Path.Combine(currentFolder, otherFileName);
                                 index++;
                             }
-                            while (File.Exists(folndername));
+                            while (File.Exists(fullFileName));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -384,16 +384,16 @@ namespace DormeNia.Utilities.AppDomainUtils
                         do
                         {
                             string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index2.ToString() + Path.GetExtension(FileName);
-                            folndername = System.IO.Path.Combine(currentFolder, otherFileName);
+                            fullFileName = System.IO.Path.Combine(currentFolder, otherFileName);
                             index2++;
                         }
-                        while (File.Exists(folndername));
+                        while (File.Exists(fullFileName));
                         break;
                     default:
                         break;
                 }
             }
-            return folndername;
+            return fullFileName;
         }
         public static void SerializeXml(object oSerializationObject, string sFileName)
         {
@@ -483,8 +483,7 @@ namespace DormeNia.Utilities.AppDomainUtils
             string workFolder = Path.Combine(productFolder, subProductFolder);
             string AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string folderApp = Path.Combine(AppData, workFolder);
-            string fullFileName = GetFullPath(folderApp, sFileName,FileExistsAction.None);
-            return fullFileName;
+            return GetFullPath(folderApp, sFileName,FileExistsAction.None);
         }
 
         /// <summary>
@@ -493,18 +492,18 @@ namespace DormeNia.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
         {
-            string folndername = folder + "\\" + FileName;
-            if (File.Exists(folndername))
+            string fullFileName = folder + "\\" + FileName;
+            if (File.Exists(fullFileName))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(folndername);
+                        InputOutputUtilities.DeleteFile(fullFileName);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(folndername);
+                            File.Delete(fullFileName);
                         }
                         catch (Exception ex)
                         {
@@ -512,10 +511,10 @@ namespace DormeNia.Utilities.AppDomainUtils
                             do
                             {
                                 string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                folndername = System.IO.Path.Combine(folder, otherFileName);
+                                fullFileName = System.IO.Path.Combine(folder, otherFileName);
                                 index++;
                             }
-                            while (File.Exists(folndername));
+                            while (File.Exists(fullFileName));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -523,16 +522,16 @@ namespace DormeNia.Utilities.AppDomainUtils
                         do
                         {
                             string otherFileName = Path.GetFileNameWithoutExtension(FileName) + index2.ToString() + Path.GetExtension(FileName);
-                            folndername = System.IO.Path.Combine(folder, otherFileName);
+                            fullFileName = System.IO.Path.Combine(folder, otherFileName);
                             index2++;
                         }
-                        while (File.Exists(folndername));
+                        while (File.Exists(fullFileName));
                         break;
                     default:
                         break;
                 }
             }
-            return folndername;
+            return fullFileName;
         }
 
         /// <summary>
@@ -545,18 +544,18 @@ namespace DormeNia.Utilities.AppDomainUtils
             string AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string workFolder = System.IO.Path.Combine(Resources.ApplicationData_ProductE50, Resources.ApplicationData_SubProductE50);
             string folderApp = Path.Combine(AppData, workFolder);
-            string folndername = folderApp + "\\test_Permissions.txt";
+            string fullFileName = folderApp + "\\test_Permissions.txt";
 
 
             if (Directory.Exists(folderApp))
             {
                 try
                 {
-                    using (FileStream fs = new FileStream(folndername, FileMode.Create))
+                    using (FileStream fs = new FileStream(fullFileName, FileMode.Create))
                     using (TextWriter tw = new StreamWriter(fs))
                         tw.WriteLine("some text");
 
-                    File.Delete(folndername);
+                    File.Delete(fullFileName);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -569,14 +568,14 @@ namespace DormeNia.Utilities.AppDomainUtils
             }
             else
             {
-                 folndername = AppData + "\\test_Permissions.txt";        
+                 fullFileName = AppData + "\\test_Permissions.txt";        
             try
             {
-                using (FileStream fs = new FileStream(folndername, FileMode.Create))
+                using (FileStream fs = new FileStream(fullFileName, FileMode.Create))
                 using (TextWriter tw = new StreamWriter(fs))
                     tw.WriteLine("sometext");
 
-                File.Delete(folndername);
+                File.Delete(fullFileName);
             }
             catch (UnauthorizedAccessException)
             {
@@ -598,17 +597,17 @@ namespace DormeNia.Utilities.AppDomainUtils
         /// <remarks></remarks>
         public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
         {
-            string folndername = folder + "\\test_Permissions.txt";
+            string fullFileName = folder + "\\test_Permissions.txt";
 
             if (Directory.Exists(folder))
             {
                 try
                 {
-                    using (FileStream fs = new FileStream(folndername, FileMode.Create))
+                    using (FileStream fs = new FileStream(fullFileName, FileMode.Create))
                     using (TextWriter tw = new StreamWriter(fs))
                         tw.WriteLine("some text");
 
-                    File.Delete(folndername);
+                    File.Delete(fullFileName);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -657,8 +656,7 @@ namespace DormeNia.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string fullFileName = GetFileName(sFileName, false);
-            return fullFileName;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
@@ -714,8 +712,7 @@ namespace DormeNia.Utilities.AppDomainUtils
         {
             string workFolder = Path.Combine(productFolder, subProductFolder);
             string AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string folderApp = Path.Combine(AppData, workFolder);
-            return folderApp;
+            return Path.Combine(AppData, workFolder);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
@@ -740,13 +737,13 @@ namespace DormeNia.Utilities.AppDomainUtils
         {
             // Any existing destination is deleted first, because File.Copy without the overwrite
             // flag throws when the target exists.
-            string IsolotedFolderName = GetFileName(destinationFileName, true);
+            string isolatedFileName = GetFileName(destinationFileName, true);
 
             try
             {
-                File.Copy(sourceFullFileName, IsolotedFolderName);
+                File.Copy(sourceFullFileName, isolatedFileName);
 
-                return IsolotedFolderName;
+                return isolatedFileName;
             }
             catch { return string.Empty; }
         }
