@@ -48,7 +48,7 @@ namespace DormeNia.Revit.FramingExtensions4D
         /// <summary>
         /// This field backs IsMainGeomentryFrontReadOnly, and true means front cannot be changed.
         /// </summary>
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeomentryFrontReadOnly = true;
         public bool Side
         {
             get { return _side; }
@@ -96,10 +96,10 @@ namespace DormeNia.Revit.FramingExtensions4D
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get { return _isMainGeomentryFrontEnabled; }
+            get { return _isMainGeomentryFrontReadOnly; }
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
             }
         }

@@ -115,7 +115,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms
 
             // Nodes are built only after the handlers are attached. A change raised before this
             // point finds TreeNodes empty and does nothing.
-            TestInit();
+            InitTreeNodes();
            
         }
 
@@ -123,7 +123,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms
         /// Adds the tree nodes in display order, and each node's tabs appear in the order they are
         /// added.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider CDIVTP = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider DRTP = new DimensioningRulesTabProvider();
@@ -140,33 +140,33 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms
             mainGeometryTabsProvider.Add(SCTP);
             mainGeometryTabsProvider.Add(OTP);
             mainGeometryTabsProvider.Add(MseoTP);
-            var tp = new TreeViewNodeProvider("Main Element Geometry", mainGeometryTabsProvider, "MainElementGeometry");
+            var mainGeometryNode = new TreeViewNodeProvider("Main Element Geometry", mainGeometryTabsProvider, "MainElementGeometry");
             // A pack URI resolves only if the image is built as a Resource in this assembly.
-            tp.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
+            mainGeometryNode.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
             var smartDimensionsTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>();
             smartDimensionsTabsProvider.Add(sdtp);
-            var tp2 = new TreeViewNodeProvider("Smart Dimensions", smartDimensionsTabsProvider, "SmartDimensions");
-            tp2.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
+            var smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", smartDimensionsTabsProvider, "SmartDimensions");
+            smartDimensionsNode.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
-            TreeNodes.Add(tp);
-            TreeNodes.Add(tp2);
+            TreeNodes.Add(mainGeometryNode);
+            TreeNodes.Add(smartDimensionsNode);
 
 
             DimensionPriorityTabProvider DpTP = new DimensionPriorityTabProvider();
             var priorityNoteNodeTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>();
             priorityNoteNodeTabsProvider.Add(DpTP);
-            var tp3 = new TreeViewNodeProvider("Dimensioning Priority & Notes", priorityNoteNodeTabsProvider, "DimPriority");
-            tp3.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
-            TreeNodes.Add(tp3);
+            var priorityNoteNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", priorityNoteNodeTabsProvider, "DimPriority");
+            priorityNoteNode.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
+            TreeNodes.Add(priorityNoteNode);
 
 
             NotePositioningTabProvider NPTP = new NotePositioningTabProvider();
-            var NnTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>();
-            NnTabsProvider.Add(NPTP);
-            var tp4 = new TreeViewNodeProvider("Note Positioning", NnTabsProvider, "DimPriority");
-            tp4.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
-            TreeNodes.Add(tp4);
+            var notePositioningTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>();
+            notePositioningTabsProvider.Add(NPTP);
+            var notePositioningNode = new TreeViewNodeProvider("Note Positioning", notePositioningTabsProvider, "DimPriority");
+            notePositioningNode.ImageResourceName = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
+            TreeNodes.Add(notePositioningNode);
 
 
             // One refresh with null arguments, so every tab's images match the current settings

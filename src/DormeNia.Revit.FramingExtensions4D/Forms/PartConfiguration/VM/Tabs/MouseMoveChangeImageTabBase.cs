@@ -74,29 +74,28 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             if (BaseImagePath.Contains("NonSheathingParts"))
             {
                 defaultImagesPath = "pack://application:,,,/DormeNia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
-                var c = defaultImagesPath;
 
                 if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.ElementFrameHostType.WOOD)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var c1 = c + "Floor" + "Metal";
+                        var hostImagesPath = defaultImagesPath + "Floor" + "Metal";
                         // Replace only changes something if BaseImagePath starts with this exact
                         // root. Otherwise the path comes back unchanged.
-                        return BaseImagePath.Replace(defaultImagesPath, c1);
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
                     else
                     {
-                        var c1 = c + "Floor" + "Wood";
-                        return BaseImagePath.Replace(defaultImagesPath, c1);
+                        var hostImagesPath = defaultImagesPath + "Floor" + "Wood";
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
                 }
                 else
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var c1 = c + "M";
-                        return BaseImagePath.Replace(defaultImagesPath, c1);
+                        var hostImagesPath = defaultImagesPath + "M";
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
                 }
             }
@@ -106,23 +105,23 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var c = defaultImagesPath + "Floor" + "Metal";
+                        var hostImagesPath = defaultImagesPath + "Floor" + "Metal";
                         // For example, "...\\Resources\\Images\\Tabs\\T\\" becomes
                         // "...\\Resources\\ImagesFloorMetal\\Tabs\\T\\".
-                        return BaseImagePath.Replace(defaultImagesPath, c);
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
                     else
                     {
-                        var c = defaultImagesPath + "Floor" + "Wood";
-                        return BaseImagePath.Replace(defaultImagesPath, c);
+                        var hostImagesPath = defaultImagesPath + "Floor" + "Wood";
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
                 }
                 else
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var c = defaultImagesPath + "M";
-                        return BaseImagePath.Replace(defaultImagesPath, c);
+                        var hostImagesPath = defaultImagesPath + "M";
+                        return BaseImagePath.Replace(defaultImagesPath, hostImagesPath);
                     }
  
                 }

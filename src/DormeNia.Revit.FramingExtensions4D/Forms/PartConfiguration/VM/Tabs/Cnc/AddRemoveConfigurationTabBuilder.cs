@@ -79,7 +79,7 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// </summary>
         public TreeViewTabProviderWithAddRemove Build()
         {
-            var result  = new TreeViewTabProviderWithAddRemove(_addTabAction,_removeTabAction)
+            return new TreeViewTabProviderWithAddRemove(_addTabAction,_removeTabAction)
             {
                 TAG = _tagName,
                 DisplayName = _displayName,
@@ -88,8 +88,6 @@ namespace DormeNia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 GroupBoxDisplayName = _groupBoxDisplayName,
                 Data = _dataContext
             };
-            
-            return result;
         }
     }
 }
